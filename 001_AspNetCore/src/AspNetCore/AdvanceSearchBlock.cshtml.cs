@@ -62,10 +62,8 @@ using System
 #line hidden
 ;
 #line 10 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Catfish.Core.Extensions
 #line default
 #line hidden
-;
 #line 11 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
     using Catfish.Core.Models.Contents
 #line default
@@ -112,40 +110,30 @@ using System
 #line hidden
 ;
 #line 20 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Piranha.Extend.Blocks
 #line default
 #line hidden
-;
 #line 21 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
     using Piranha.Extend.Fields
 #line default
 #line hidden
 ;
 #line 22 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Piranha.Extend.Regions
 #line default
 #line hidden
-;
 #line 23 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
     using Piranha.AspNetCore
 #line default
 #line hidden
 ;
 #line 24 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Piranha.AspNetCore.Models
 #line default
 #line hidden
-;
 #line 26 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Piranha.AspNetCore.Identity.Data
 #line default
 #line hidden
-;
 #line 28 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Piranha.Web.Code
 #line default
 #line hidden
-;
 #line 27 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
     using Microsoft.AspNetCore.Identity
 #line default
@@ -157,10 +145,8 @@ using System
 #line hidden
 ;
 #line 30 "C:\code\source\Catfish.Views\Views\_ViewImports.cshtml"
-    using Piranha.Manager.Localization
 #line default
 #line hidden
-;
 #line 8 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
 using Microsoft.AspNetCore.Mvc.TagHelpers;
 
@@ -177,7 +163,6 @@ using Zio;
 #line default
 #line hidden
 #line 8 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-using Catfish.Core.Extensions;
 
 #line default
 #line hidden

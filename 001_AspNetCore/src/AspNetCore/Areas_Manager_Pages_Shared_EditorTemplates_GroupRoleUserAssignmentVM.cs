@@ -22,17 +22,14 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 5 "/Areas/Manager/Pages/Shared/EditorTemplates/GroupRoleUserAssignmentVM.cshtml"
-    using Catfish.Core.Services.Contracts;
     
     #line default
     #line hidden
     #line 6 "/Areas/Manager/Pages/Shared/EditorTemplates/GroupRoleUserAssignmentVM.cshtml"
-    using Catfish.Core.Models.Constants;
     
     #line default
     #line hidden
     #line 7 "/Areas/Manager/Pages/Shared/EditorTemplates/GroupRoleUserAssignmentVM.cshtml"
-    using Catfish.Core.Services.Contracts;
     
     #line default
     #line hidden
@@ -42,7 +39,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 9 "/Areas/Manager/Pages/Shared/EditorTemplates/GroupRoleUserAssignmentVM.cshtml"
-    using Catfish.Core.Models.Constants;
     
     #line default
     #line hidden

@@ -24,12 +24,10 @@ using Microsoft.AspNetCore.Identity;
 #line default
 #line hidden
 #line 4 "/Views/_ViewImports.cshtml"
-using Piranha.AspNetCore.Identity;
 
 #line default
 #line hidden
 #line 5 "/Views/_ViewImports.cshtml"
-using Piranha.AspNetCore.Identity.SQLite;
 
 #line default
 #line hidden
@@ -59,7 +57,6 @@ using Catfish.Core.Models.Identity;
 #line default
 #line hidden
 #line 11 "/Views/_ViewImports.cshtml"
-using Catfish.Core.Models.Navigation;
 
 #line default
 #line hidden

@@ -12,12 +12,10 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
 #line 1 "C:\Users\developer\Desktop\Backup Catfish 3.0\Catfish\Areas\Manager\Pages\WorkflowEditor\Partial\DataItemFields\_Text.cshtml"
-using Catfish.Manager.Helpers;
 
 #line default
 #line hidden
 #line 2 "C:\Users\developer\Desktop\Backup Catfish 3.0\Catfish\Areas\Manager\Pages\WorkflowEditor\Partial\DataItemFields\_Text.cshtml"
-using Piranha.Manager.Helpers;
 
 #line default
 #line hidden

@@ -10,10 +10,7 @@ namespace Catfish.Pages.Shared.EditorTemplates
     using Piranha;
     using Piranha.Models;
     using Piranha.Extend.Fields;
-    using Piranha.AspNetCore.Identity.SQLServer;
     using Catfish;
-    using Catfish.Core.Models.Content;
-    using Catfish.Core.Models.Blog;
     
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"738b25a8dced7a47c547efb8b50fe42eb299c9fb", @"/Pages/Shared/EditorTemplates/Catfish.Core.Models.Contents.MultilingualValue.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"6ca896fe550be3d7b6fc331dc014a0ea0fc3b914", @"/Pages/_ViewImports.cshtml")]

@@ -16,7 +16,6 @@ namespace Catfish.Pages.Shared.EditorTemplates
     using Piranha.AspNetCore.Services;
     using Catfish;
     using Catfish.Models;
-    using Catfish.Models.ViewModels;
     using Catfish.Core;
     using Catfish.Core.Models;
     using Catfish.Core.Services;
@@ -31,7 +30,6 @@ namespace Catfish.Pages.Shared.EditorTemplates
     #line default
     #line hidden
     #line 4 "/Pages/Shared/EditorTemplates/Catfish.Core.Models.Contents.Fields.CompositeField.cshtml"
-    using Piranha.Manager.Localization;
 
     #line default
     #line hidden

@@ -23,7 +23,6 @@ namespace Catfish.Pages.Shared.EditorTemplates
     #nullable disable
     #nullable restore
     #line 3 "/Pages/Shared/EditorTemplates/Catfish.Core.Models.Contents.Data.DataItem.cshtml"
-    using Catfish.Core.Models.Pages;
 
     #line default
     #line hidden
@@ -51,14 +50,12 @@ namespace Catfish.Pages.Shared.EditorTemplates
     #nullable disable
     #nullable restore
     #line 7 "/Pages/Shared/EditorTemplates/Catfish.Core.Models.Contents.Data.DataItem.cshtml"
-    using Piranha.AspNetCore.Helpers;
 
     #line default
     #line hidden
     #nullable disable
     #nullable restore
     #line 8 "/Pages/Shared/EditorTemplates/Catfish.Core.Models.Contents.Data.DataItem.cshtml"
-    using Piranha.AspNetCore.Models;
 
     #line default
     #line hidden

@@ -1,0 +1,11 @@
+namespace Catfish.Core.Models.Solr
+{
+    public class SearchFieldConstraint
+    {
+        public enum eScope
+        {
+            Title,
+            AllFieldText
+        }
+    }
+}

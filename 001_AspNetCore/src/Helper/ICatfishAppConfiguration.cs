@@ -1,0 +1,8 @@
+namespace Catfish.Helper
+{
+    public interface ICatfishAppConfiguration
+    {
+        T GetValue<T>(string key, T defaultValue);
+        string GenericAuthorizationErrorMessage();
+    }
+}
