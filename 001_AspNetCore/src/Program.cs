@@ -1,14 +1,28 @@
+using System;
 using Catfish.Areas.Applets.Services;
+using Catfish.Core.Contexts;
 using Catfish.Core.Services;
 using Catfish.Helper;
 using Catfish.Services;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Piranha.AspNetCore.Services;
 using Piranha.Manager;
 
 var builder = WebApplication.CreateBuilder(args);
+
+// A relative database path is taken from the content root, wherever the site is started from.
+var connection = new SqliteConnectionStringBuilder(builder.Configuration.GetConnectionString("DefaultConnection"));
+connection.DataSource = System.IO.Path.Combine(builder.Environment.ContentRootPath, connection.DataSource);
+builder.Services.AddDbContext<AppDbContext>(options => options.UseSqlite(connection.ToString()));
+builder.Services.AddDefaultIdentity<IdentityUser<Guid>>()
+    .AddRoles<IdentityRole<Guid>>()
+    .AddEntityFrameworkStores<AppDbContext>();
 
 builder.Services.AddControllersWithViews();
 builder.Services.AddRazorPages();
@@ -19,14 +33,19 @@ builder.Services.AddSingleton<ManagerLocalizer>();
 
 builder.Services.AddSingleton<ICatfishAppConfiguration, CatfishAppConfiguration>();
 builder.Services.AddSingleton<IWorkflowService, WorkflowService>();
+builder.Services.AddScoped<IEntityTemplateService, EntityTemplateService>();
 builder.Services.AddScoped<AppService>();
 builder.Services.AddScoped<IAppService>(sp => sp.GetRequiredService<AppService>());
 builder.Services.AddScoped<IAssetRegistry>(sp => sp.GetRequiredService<AppService>());
 
 var app = builder.Build();
 
+await SeedData.InitializeAsync(app.Services, app.Environment.ContentRootPath);
+
 app.UseStaticFiles();
 app.UseRouting();
+app.UseAuthentication();
+app.UseAuthorization();
 app.MapControllers();
 app.MapRazorPages();
 
