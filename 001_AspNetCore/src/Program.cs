@@ -1,14 +1,17 @@
 using System;
 using Catfish.Areas.Applets.Services;
+using Catfish.Core.Authorization.Handlers;
 using Catfish.Core.Contexts;
 using Catfish.Core.Services;
 using Catfish.Helper;
 using Catfish.Services;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Piranha.AspNetCore.Services;
@@ -34,6 +37,7 @@ builder.Services.AddSingleton<ManagerLocalizer>();
 builder.Services.AddSingleton<ICatfishAppConfiguration, CatfishAppConfiguration>();
 builder.Services.AddSingleton<IWorkflowService, WorkflowService>();
 builder.Services.AddScoped<IEntityTemplateService, EntityTemplateService>();
+builder.Services.AddScoped<IAuthorizationHandler, TemplateOperationsHandler>();
 builder.Services.AddScoped<AppService>();
 builder.Services.AddScoped<IAppService>(sp => sp.GetRequiredService<AppService>());
 builder.Services.AddScoped<IAssetRegistry>(sp => sp.GetRequiredService<AppService>());
@@ -43,6 +47,11 @@ var app = builder.Build();
 await SeedData.InitializeAsync(app.Services, app.Environment.ContentRootPath);
 
 app.UseStaticFiles();
+// The browser packages, from node_modules: everything under /lib, Vue 3 and Vuex where the applet loader asks.
+var nodeModules = System.IO.Path.Combine(app.Environment.ContentRootPath, "node_modules");
+app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(nodeModules), RequestPath = "/lib" });
+foreach (var package in new[] { "vue", "vuex" })
+    app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(System.IO.Path.Combine(nodeModules, package, "dist")), RequestPath = "/assets/js/vue3" });
 app.UseRouting();
 app.UseAuthentication();
 app.UseAuthorization();

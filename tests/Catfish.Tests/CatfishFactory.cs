@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
@@ -16,6 +21,29 @@ namespace Catfish.Tests
         protected override void ConfigureWebHost(IWebHostBuilder builder)
         {
             builder.UseSetting("ConnectionStrings:DefaultConnection", $"Data Source={_database}");
+        }
+
+        /// <summary>
+        /// A client logged in through Identity's login page as a seeded user.
+        /// </summary>
+        public async Task<HttpClient> LoginAsync(string email)
+        {
+            var client = CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+            var page = await client.GetStringAsync("/Identity/Account/Login");
+            var response = await client.PostAsync("/Identity/Account/Login", new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["Input.Email"] = email,
+                ["Input.Password"] = "Catfish-2026",
+                ["__RequestVerificationToken"] = AntiforgeryToken(page)
+            }));
+            if (response.StatusCode != HttpStatusCode.Redirect)
+                throw new InvalidOperationException($"Login as {email} failed.");
+            return client;
+        }
+
+        public static string AntiforgeryToken(string html)
+        {
+            return Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
         }
 
         protected override void Dispose(bool disposing)
