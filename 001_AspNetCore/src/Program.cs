@@ -8,6 +8,7 @@ using Catfish.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Identity;
+using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
@@ -29,6 +30,8 @@ builder.Services.AddDefaultIdentity<IdentityUser<Guid>>()
 
 builder.Services.AddControllersWithViews();
 builder.Services.AddRazorPages();
+// The Manager pages need a login.
+builder.Services.Configure<RazorPagesOptions>(options => options.Conventions.AuthorizeAreaFolder("Manager", "/"));
 
 // The stand-in's services that the views inject.
 builder.Services.AddSingleton<IApplicationService, ApplicationService>();
