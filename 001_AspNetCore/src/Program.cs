@@ -2,12 +2,14 @@ using System;
 using Catfish.Areas.Applets.Services;
 using Catfish.Core.Authorization.Handlers;
 using Catfish.Core.Contexts;
+using Catfish.Core.ModelBinding;
 using Catfish.Core.Services;
 using Catfish.Helper;
 using Catfish.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Identity;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
@@ -29,6 +31,8 @@ builder.Services.AddDefaultIdentity<IdentityUser<Guid>>()
 
 builder.Services.AddControllersWithViews();
 builder.Services.AddRazorPages();
+// Posted fields bind to the concrete type their ModelType names.
+builder.Services.Configure<MvcOptions>(options => options.ModelBinderProviders.Insert(0, new FieldModelBinderProvider()));
 
 // The stand-in's services that the views inject.
 builder.Services.AddSingleton<IApplicationService, ApplicationService>();

@@ -36,6 +36,7 @@ namespace Catfish.Tests
             Assert.Matches("data-dismiss=\"modal\">Cancel</button> <button [^>]*type=\"submit\"[^>]*>Submit</button>", html);
             Assert.Contains("<script src=\"/assets/js/_public-facing/scripts/expression-functions.js\"></script>", html);
             Assert.Contains("$(function () { updateFields(); });", html);
+            Assert.Contains("<script src=\"/assets/js/_public-facing/scripts/child-item-form.js\"></script>", html);
         }
 
         [Fact]

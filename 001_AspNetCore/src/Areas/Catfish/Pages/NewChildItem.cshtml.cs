@@ -3,6 +3,7 @@ using System.Linq;
 using Catfish.Core.Contexts;
 using Catfish.Core.Models;
 using Catfish.Core.Models.Contents.Data;
+using Catfish.Services;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
@@ -11,6 +12,7 @@ namespace Catfish.Pages
     public class NewChildItemModel : PageModel
     {
         private readonly AppDbContext _db;
+        private readonly IAppService _appService;
 
         public EntityTemplate Template { get; set; }
         public Item Item { get; set; }
@@ -18,9 +20,10 @@ namespace Catfish.Pages
         public Guid ParentId { get; set; }
         public Guid ButtonId { get; set; }
 
-        public NewChildItemModel(AppDbContext db)
+        public NewChildItemModel(AppDbContext db, IAppService appService)
         {
             _db = db;
+            _appService = appService;
         }
 
         public IActionResult OnGet(Guid id, Guid childTemplateId, Guid buttonId)
@@ -37,6 +40,8 @@ namespace Catfish.Pages
             Child.EntityId = id;
             ParentId = id;
             ButtonId = buttonId;
+            // addChildForm, addDataItem, removeDataItem and uploadFile, which the form calls.
+            _appService.RegisterScript("/assets/js/_public-facing/scripts/child-item-form.js");
             return Page();
         }
     }
