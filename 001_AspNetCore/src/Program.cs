@@ -2,12 +2,14 @@ using System;
 using Catfish.Areas.Applets.Services;
 using Catfish.Core.Authorization.Handlers;
 using Catfish.Core.Contexts;
+using Catfish.Core.ModelBinding;
 using Catfish.Core.Services;
 using Catfish.Helper;
 using Catfish.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Identity;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
@@ -32,6 +34,8 @@ builder.Services.AddControllersWithViews();
 builder.Services.AddRazorPages();
 // The Manager pages need a login.
 builder.Services.Configure<RazorPagesOptions>(options => options.Conventions.AuthorizeAreaFolder("Manager", "/"));
+// Posted fields bind to the concrete type their ModelType names.
+builder.Services.Configure<MvcOptions>(options => options.ModelBinderProviders.Insert(0, new FieldModelBinderProvider()));
 
 // The stand-in's services that the views inject.
 builder.Services.AddSingleton<IApplicationService, ApplicationService>();
