@@ -16,6 +16,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Piranha.AspNetCore.Services;
 using Piranha.Manager;
+using Piranha.Services;
 
 var builder = WebApplication.CreateBuilder(args);
 
@@ -33,6 +34,7 @@ builder.Services.AddRazorPages();
 // The stand-in's services that the views inject.
 builder.Services.AddSingleton<IApplicationService, ApplicationService>();
 builder.Services.AddSingleton<ManagerLocalizer>();
+builder.Services.AddSingleton<PageStore>();
 
 builder.Services.AddSingleton<ICatfishAppConfiguration, CatfishAppConfiguration>();
 builder.Services.AddSingleton<IWorkflowService, WorkflowService>();
