@@ -1,5 +1,10 @@
+using System;
+
 namespace Catfish.Core.Models.Solr
 {
+    /// <summary>
+    /// A term that one field's value must contain.
+    /// </summary>
     public class SearchFieldConstraint
     {
         public enum eScope
@@ -7,5 +12,8 @@ namespace Catfish.Core.Models.Solr
             Title,
             AllFieldText
         }
+
+        public Guid FieldId { get; set; }
+        public string SearchText { get; set; }
     }
 }
