@@ -78,7 +78,7 @@ WriteAttributeValue("", 1034, appletElementId, 1034, 13, false);
 #line default
 #line hidden
 #nullable disable
-            WriteLiteral(@""" not found."";
+            WriteLiteral(@"\"" not found."";
 
     //TODO: Read all URL query parameters and build queryParams associative array    
     let queryParams = {}; //Cresting a temporary associative array for now.
