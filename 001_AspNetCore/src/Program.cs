@@ -19,6 +19,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Piranha.AspNetCore.Services;
 using Piranha.Manager;
+using Piranha.Services;
 
 var builder = WebApplication.CreateBuilder(args);
 
@@ -40,6 +41,7 @@ builder.Services.Configure<MvcOptions>(options => options.ModelBinderProviders.I
 // The stand-in's services that the views inject.
 builder.Services.AddSingleton<IApplicationService, ApplicationService>();
 builder.Services.AddSingleton<ManagerLocalizer>();
+builder.Services.AddSingleton<PageStore>();
 
 builder.Services.AddSingleton<ICatfishAppConfiguration, CatfishAppConfiguration>();
 builder.Services.AddSingleton<IWorkflowService, WorkflowService>();
