@@ -8,6 +8,7 @@ using Catfish.Helper;
 using Catfish.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
@@ -22,6 +23,8 @@ using Piranha.Manager;
 using Piranha.Services;
 
 var builder = WebApplication.CreateBuilder(args);
+// Identity's default UI serves its own styles and scripts from the package, in any environment.
+builder.WebHost.UseStaticWebAssets();
 
 // A relative database path is taken from the content root, wherever the site is started from.
 var connection = new SqliteConnectionStringBuilder(builder.Configuration.GetConnectionString("DefaultConnection"));
