@@ -1,6 +1,5 @@
 using System.Linq;
 using Catfish.Core.Contexts;
-using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
 namespace Catfish.Areas.Manager.Pages
@@ -9,7 +8,6 @@ namespace Catfish.Areas.Manager.Pages
     /// Mounts the Keyword Search applet over the first metadata set of the first template; the hits
     /// show the set's first field.
     /// </summary>
-    [Authorize]
     public class KeywordSearchModel : PageModel
     {
         private readonly AppDbContext _db;
