@@ -33,7 +33,7 @@ namespace Piranha.Services
 
         /// <summary>
         /// The page with this slug; the first page of the file when slug is null. The file is read
-        /// on each call, since the block views change the values they render.
+        /// on each call.
         /// </summary>
         public Piranha.Models.Page GetBySlug(string slug)
         {

@@ -1,5 +1,8 @@
+using System.IO;
 using System.Linq;
 using System.Net;
+using Microsoft.AspNetCore.Hosting;
+using Newtonsoft.Json.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
@@ -29,7 +32,7 @@ namespace Catfish.Tests
             Assert.Contains("modalsizelarge='False' v-bind:modalsizesmall=True v-bind:ismodalcenteredonthescreen='True'", cards[0]);
             Assert.Contains("modalsizelarge='True' v-bind:modalsizesmall=False v-bind:ismodalcenteredonthescreen='False'", cards[1]);
             Assert.Contains("modalsizelarge='True' v-bind:modalsizesmall=False v-bind:ismodalcenteredonthescreen='True'", cards[2]);
-            Assert.Contains("<h4>Ada's notes</h4>", cards[0]);
+            Assert.Contains("<h4>Ada&#x27;s notes</h4>", cards[0]);
             Assert.Contains("data-backdrop=\"true\"", cards[0]);
             Assert.Contains("data-backdrop=\"static\"", cards[1]);
             // Image left and right lay the body out in a row, top and bottom in a column.
@@ -74,6 +77,45 @@ namespace Catfish.Tests
             Assert.Contains($"id=\"entryDetails_{Seed.Field(1)}\"", slip);
             Assert.Contains($"var moreFieldList = [\"{Seed.Field(2)}\",\"{Seed.Field(3)}\",\"{Seed.Field(5)}\"]", html);
             Assert.Contains("<div id=\"slipRendering\"></div>", slip);
+        }
+
+        [Fact]
+        public async Task CardTextShowsAsTypedAndAModalNeedsNoImage()
+        {
+            var html = await RenderAsync(@"{ ""$type"": ""Catfish.Models.Blocks.CardBlock, Catfish"",
+                ""CardTitle"": {""Value"": ""Tom & Jerry's \""show\"" <live>""}, ""HasAModal"": {""Value"": true},
+                ""ModalTitle"": {""Value"": ""Tom & Jerry""}, ""ImagePosition"": {""Value"": ""left""} }");
+            var model = Regex.Match(html, "v-bind:model='([^']*)'").Groups[1].Value;
+
+            Assert.Contains("<h4>Tom &amp; Jerry&#x27;s &quot;show&quot; &lt;live&gt;</h4>", html);
+            Assert.Contains("<h4>Tom &amp; Jerry</h4>", html);
+            Assert.Equal("Tom & Jerry's \"show\" <live>", (string)JObject.Parse(System.Net.WebUtility.HtmlDecode(model))["CardTitle"]["Value"]);
+            Assert.Contains("style=\"background-image: url('');\"", html);
+        }
+
+        [Fact]
+        public async Task SearchBlockOverASetWithoutTextFieldsShowsAnInputPerField()
+        {
+            var html = await RenderAsync($@"{{ ""$type"": ""Catfish.Models.Blocks.AdvanceSearchBlock, Catfish"",
+                ""SelectedItemTemplate"": ""{Seed.Template}"", ""SelectedMetadataset"": ""{Seed.DetailsSet}"",
+                ""SelectedRenderingType"": {{""Value"": ""Tabular""}}, ""SelectedFieldList"": {{""Value"": """"}}, ""MaxWords"": {{""Value"": 12}} }}");
+
+            Assert.Equal(new[] { "Category", "Copies sold" }, Regex.Matches(html, "<label>([\\w ]+)</label>\\s*<input type=\"text\"\\s*class=\"form-control advanceSearchInput\"")
+                .Select(m => m.Groups[1].Value));
+        }
+
+        /// <summary>
+        /// The home page of a pages file holding this one block.
+        /// </summary>
+        private async Task<string> RenderAsync(string block)
+        {
+            var pages = Path.GetTempFileName();
+            File.WriteAllText(pages, $"[{{ \"Slug\": \"test\", \"Blocks\": [{block}] }}]");
+            using var site = _factory.WithWebHostBuilder(b => b.UseSetting("Piranha:PagesFile", pages));
+            var response = await site.CreateClient().GetAsync("/");
+            File.Delete(pages);
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return await response.Content.ReadAsStringAsync();
         }
     }
 }

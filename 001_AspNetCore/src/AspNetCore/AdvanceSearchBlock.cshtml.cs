@@ -288,7 +288,7 @@ string renderingType = Model.SelectedRenderingType.Value;
                      // search calls.
                      foreach (BaseField property in _Name)
                     {
-                        Catfish.Core.Models.Contents.Fields.TextField field = property as Catfish.Core.Models.Contents.Fields.TextField;
+                        BaseField field = property;
 #line default
 #line hidden
             WriteLiteral("                        <div class=\"item col-md-3 search-field\">\r\n\r\n                            <label>");

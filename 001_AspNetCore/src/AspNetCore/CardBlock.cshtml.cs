@@ -86,12 +86,6 @@ using Catfish.Core.Models.Identity;
             break;
 
     }
-    // method to encode javascript strings for storage in the VueJS component
-    Model.ModalDescription.Value = System.Web.HttpUtility.JavaScriptStringEncode(Model.ModalDescription.Value);
-    Model.CardTitle.Value = System.Web.HttpUtility.JavaScriptStringEncode(Model.CardTitle.Value);
-    Model.CardSubTitle.Value = System.Web.HttpUtility.JavaScriptStringEncode(Model.CardSubTitle.Value);
-    Model.ModalTitle.Value = System.Web.HttpUtility.JavaScriptStringEncode(Model.ModalTitle.Value);
-    Model.ModalSubTitle.Value = System.Web.HttpUtility.JavaScriptStringEncode(Model.ModalSubTitle.Value);
     // serializae to JSON object
     var thisModalJSObject = Newtonsoft.Json.JsonConvert.SerializeObject(Model);
 
@@ -217,13 +211,13 @@ WriteAttributeValue("", 2374, Model.CardImage.Media.PublicUrl.Substring(2), 2374
 #line hidden
             WriteLiteral("                </div>\r\n                <div class=\"card-body\">\r\n                    <h4>");
 #line 74 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                   Write(Html.Raw(Model.CardTitle.Value.Replace("\\u0027", "'")));
+                   Write(Model.CardTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                    <p>");
 #line 75 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                  Write(Html.Raw(Model.CardSubTitle.Value.Replace("\\u0027", "'")));
+                  Write(Model.CardSubTitle.Value);
 
 #line default
 #line hidden
@@ -252,13 +246,13 @@ WriteAttributeValue("", 3043, Model.Id, 3043, 9, false);
 #line hidden
             WriteLiteral("\" style=\"width: 100%\">\r\n                            <h4>");
 #line 83 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                           Write(Html.Raw(Model.CardTitle.Value.Replace("\\u0027", "'")));
+                           Write(Model.CardTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                            <p>");
 #line 84 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                          Write(Html.Raw(Model.CardSubTitle.Value.Replace("\\u0027", "'")));
+                          Write(Model.CardSubTitle.Value);
 
 #line default
 #line hidden
@@ -272,13 +266,13 @@ WriteAttributeValue("", 3043, Model.Id, 3043, 9, false);
 #line hidden
             WriteLiteral("                    <div class=\"card-body\">\r\n                        <h4>");
 #line 89 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                       Write(Html.Raw(Model.CardTitle.Value.Replace("\\u0027", "'")));
+                       Write(Model.CardTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                        <p>");
 #line 90 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                      Write(Html.Raw(Model.CardSubTitle.Value.Replace("\\u0027", "'")));
+                      Write(Model.CardSubTitle.Value);
 
 #line default
 #line hidden
@@ -330,7 +324,7 @@ WriteAttributeValue("", 3987, Model.Id, 3987, 9, false);
             WriteAttributeValue("", 4800, "background-image:", 4800, 17, true);
             WriteAttributeValue(" ", 4817, "url(\'", 4818, 6, true);
 #line 110 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-WriteAttributeValue("", 4823, Model.ModalImage.Media.PublicUrl.Substring(2), 4823, 46, false);
+WriteAttributeValue("", 4823, Model.ModalImage.Media?.PublicUrl.Substring(2), 4823, 46, false);
 
 #line default
 #line hidden
@@ -338,19 +332,19 @@ WriteAttributeValue("", 4823, Model.ModalImage.Media.PublicUrl.Substring(2), 482
             EndWriteAttribute();
             WriteLiteral(">&nbsp;</div>\r\n                                    </div><div style=\"display: flex; flex-direction: column; flex-grow: 1; flex-basis: 66%;\">\r\n                                        <div class=\"modal-top-style-piece\">\r\n                                            <button class=\"close close-modal-button\" type=\"button\" data-dismiss=\"modal\">&times;</button>\r\n                                        </div>\r\n                                        <div class=\"description-container\">\r\n                                            <div class=\"personal-name\">\r\n                                                <h4>");
 #line 117 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                               Write(Html.Raw(Model.ModalTitle.Value.Replace("\\u0027", "'")));
+                                               Write(Model.ModalTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                                            </div>\r\n                                            <div class=\"personal-institution\"><em>");
 #line 119 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                                             Write(Html.Raw(Model.ModalSubTitle.Value.Replace("\\u0027", "'")));
+                                                                             Write(Model.ModalSubTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</em></div>\r\n                                            <div class=\"personal-bio\">\r\n                                               \r\n                                                <p>");
 #line 121 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                              Write(Html.Raw(Model.ModalDescription.Value.Replace("\\u0027", "'")));
+                                              Write(Model.ModalDescription.Value);
 
 #line default
 #line hidden
@@ -428,19 +422,19 @@ WriteAttributeValue("", 6654, Model.ButtonLink.Value, 6654, 23, false);
 #line hidden
             WriteLiteral("                                <!-- Modal body -->\r\n                                <div class=\"modal-body\" style=\"display: flex; padding: 0;\">\r\n                                    <div style=\"display: flex; flex-direction: column; flex-grow: 1; flex-basis: 66%; \">\r\n                                        <div class=\"modal-top-style-piece\">\r\n                                            <button class=\"close close-modal-button\" type=\"button\" data-dismiss=\"modal\" style=\"float:left; padding-left:10px;\">&times;</button>\r\n                                        </div>\r\n                                        <div class=\"description-container\">\r\n                                            <div class=\"personal-name\">\r\n                                                <h4>");
 #line 147 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                               Write(Html.Raw(Model.ModalTitle.Value.Replace("\\u0027", "'")));
+                                               Write(Model.ModalTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                                            </div>\r\n                                            <div class=\"personal-institution\"><em>");
 #line 149 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                                             Write(Html.Raw(Model.ModalSubTitle.Value.Replace("\\u0027", "'")));
+                                                                             Write(Model.ModalSubTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</em></div>\r\n                                            <div class=\"personal-bio\">\r\n                                                <p>");
 #line 151 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                              Write(Html.Raw(Model.ModalDescription.Value.Replace("\\u0027", "'")));
+                                              Write(Model.ModalDescription.Value);
 
 #line default
 #line hidden
@@ -512,7 +506,7 @@ WriteAttributeValue("", 9186, Model.ButtonLink.Value, 9186, 23, false);
             WriteAttributeValue("", 9782, "background-image:", 9782, 17, true);
             WriteAttributeValue(" ", 9799, "url(\'", 9800, 6, true);
 #line 165 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-WriteAttributeValue("", 9805, Model.ModalImage.Media.PublicUrl.Substring(2), 9805, 46, false);
+WriteAttributeValue("", 9805, Model.ModalImage.Media?.PublicUrl.Substring(2), 9805, 46, false);
 
 #line default
 #line hidden
@@ -551,19 +545,19 @@ WriteAttributeValue("", 10349, column, 10349, 14, false);
             EndWriteAttribute();
             WriteLiteral(">\r\n                                    <div style=\"display: flex;  flex-grow: 1; flex-basis: 66%; \">\r\n\r\n                                        <div class=\"description-container col-sm-11\">\r\n                                            <div class=\"personal-name\">\r\n                                                <h4>");
 #line 183 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                               Write(Html.Raw(Model.ModalTitle.Value.Replace("\\u0027", "'")));
+                                               Write(Model.ModalTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                                            </div>\r\n                                            <div class=\"personal-institution\"><em>");
 #line 185 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                                             Write(Html.Raw(Model.ModalSubTitle.Value.Replace("\\u0027", "'")));
+                                                                             Write(Model.ModalSubTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</em></div>\r\n                                            <div class=\"personal-bio\">\r\n                                                <p>");
 #line 187 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                              Write(Html.Raw(Model.ModalDescription.Value.Replace("\\u0027", "'")));
+                                              Write(Model.ModalDescription.Value);
 
 #line default
 #line hidden
@@ -635,7 +629,7 @@ WriteAttributeValue("", 11805, Model.ButtonLink.Value, 11805, 23, false);
             WriteAttributeValue("", 12669, "background-image:", 12669, 17, true);
             WriteAttributeValue(" ", 12686, "url(\'", 12687, 6, true);
 #line 203 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-WriteAttributeValue("", 12692, Model.ModalImage.Media.PublicUrl.Substring(2), 12692, 46, false);
+WriteAttributeValue("", 12692, Model.ModalImage.Media?.PublicUrl.Substring(2), 12692, 46, false);
 
 #line default
 #line hidden
@@ -670,19 +664,19 @@ WriteAttributeValue("", 13255, column, 13255, 14, false);
             EndWriteAttribute();
             WriteLiteral(">\r\n                                            <div style=\"display: flex; flex-direction: column; flex-grow: 1; flex-basis: 66%; \">\r\n                                                <div class=\"modal-top-style-piece\">\r\n                                                    <button class=\"close close-modal-button\" type=\"button\" data-dismiss=\"modal\">&times;</button>\r\n                                                </div>\r\n                                                <div class=\"description-container\">\r\n                                                    <div class=\"personal-name\">\r\n                                                        <h4>");
 #line 220 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                       Write(Html.Raw(Model.ModalTitle.Value.Replace("\\u0027", "'")));
+                                                       Write(Model.ModalTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</h4>\r\n                                                    </div>\r\n                                                    <div class=\"personal-institution\"><em>");
 #line 222 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                                                     Write(Html.Raw(Model.ModalSubTitle.Value.Replace("\\u0027", "'")));
+                                                                                     Write(Model.ModalSubTitle.Value);
 
 #line default
 #line hidden
             WriteLiteral("</em></div>\r\n                                                    <div class=\"personal-bio\">\r\n                                                        <p>");
 #line 224 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                      Write(Html.Raw(Model.ModalDescription.Value.Replace("\\u0027", "'")));
+                                                      Write(Model.ModalDescription.Value);
 
 #line default
 #line hidden
@@ -754,7 +748,7 @@ WriteAttributeValue("", 15129, Model.ButtonLink.Value, 15129, 23, false);
             WriteAttributeValue("", 15795, "background-image:", 15795, 17, true);
             WriteAttributeValue(" ", 15812, "url(\'", 15813, 6, true);
 #line 238 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-WriteAttributeValue("", 15818, Model.ModalImage.Media.PublicUrl.Substring(2), 15818, 46, false);
+WriteAttributeValue("", 15818, Model.ModalImage.Media?.PublicUrl.Substring(2), 15818, 46, false);
 
 #line default
 #line hidden
