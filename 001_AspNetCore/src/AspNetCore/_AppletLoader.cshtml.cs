@@ -87,11 +87,11 @@ WriteAttributeValue("", 1034, appletElementId, 1034, 13, false);
     let qparams = window.location.search.substr(1).split('&');
     
     qparams.forEach((q) => {
-        let keyPair = q.split(""="");
+        let keyPair = q.split(""="").map((s) => decodeURIComponent(s.replace(/\+/g, "" "")));
 
-        //check if the value is a number
+        //check if the value is a number; an empty or blank value stays a string
         let keyName = keyPair[0];
-        let val = Number(keyPair[1]);
+        let val = keyPair[1] && keyPair[1].trim() ? Number(keyPair[1]) : NaN;
         if (!Number.isNaN(val)) {
             queryParams[keyName] = val;
         } else {
