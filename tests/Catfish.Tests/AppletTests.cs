@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.Net;
-using System.Net.Http;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -39,14 +37,7 @@ namespace Catfish.Tests
         public async Task OutsideDevelopmentTheProductionScriptsAreWritten()
         {
             using var production = _factory.WithWebHostBuilder(b => b.UseEnvironment("Production"));
-            var client = production.CreateClient();
-            var login = await client.GetStringAsync("/Identity/Account/Login");
-            await client.PostAsync("/Identity/Account/Login", new FormUrlEncodedContent(new Dictionary<string, string>
-            {
-                ["Input.Email"] = "reviewer@catfish.local",
-                ["Input.Password"] = "Catfish-2026",
-                ["__RequestVerificationToken"] = CatfishFactory.AntiforgeryToken(login)
-            }));
+            var client = await CatfishFactory.LoginAsync(production, "reviewer@catfish.local");
 
             var html = await client.GetStringAsync("/Manager/KeywordSearch");
 

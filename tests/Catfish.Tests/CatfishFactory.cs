@@ -26,9 +26,14 @@ namespace Catfish.Tests
         /// <summary>
         /// A client logged in through Identity's login page as a seeded user.
         /// </summary>
-        public async Task<HttpClient> LoginAsync(string email)
+        public Task<HttpClient> LoginAsync(string email) => LoginAsync(this, email);
+
+        /// <summary>
+        /// The same login on a site derived from the factory with WithWebHostBuilder.
+        /// </summary>
+        public static async Task<HttpClient> LoginAsync(WebApplicationFactory<Program> site, string email)
         {
-            var client = CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+            var client = site.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
             var page = await client.GetStringAsync("/Identity/Account/Login");
             var response = await client.PostAsync("/Identity/Account/Login", new FormUrlEncodedContent(new Dictionary<string, string>
             {

@@ -1,10 +1,10 @@
 using System.IO;
 using System.Linq;
 using System.Net;
-using Microsoft.AspNetCore.Hosting;
-using Newtonsoft.Json.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using Microsoft.AspNetCore.Hosting;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Catfish.Tests
@@ -89,7 +89,7 @@ namespace Catfish.Tests
 
             Assert.Contains("<h4>Tom &amp; Jerry&#x27;s &quot;show&quot; &lt;live&gt;</h4>", html);
             Assert.Contains("<h4>Tom &amp; Jerry</h4>", html);
-            Assert.Equal("Tom & Jerry's \"show\" <live>", (string)JObject.Parse(System.Net.WebUtility.HtmlDecode(model))["CardTitle"]["Value"]);
+            Assert.Equal("Tom & Jerry's \"show\" <live>", (string)JObject.Parse(WebUtility.HtmlDecode(model))["CardTitle"]["Value"]);
             Assert.Contains("style=\"background-image: url('');\"", html);
         }
 
