@@ -214,16 +214,16 @@ using System.Web;
 #line 7 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
 // Guid.Parse throws FormatException for a malformed string and ArgumentNullException for null. The
 // page fails to render unless both selections hold valid GUIDs.
-Guid metadataset = Guid.Parse(Model.SelectedItemTemplate);
-Guid templateFieldCollection = Guid.Parse(Model.SelectedMetadataset);
+Guid templateId = Guid.Parse(Model.SelectedItemTemplate);
+Guid metadataSetId = Guid.Parse(Model.SelectedMetadataset);
 // The fields are materialized into an array so they can be sorted in place and indexed by position
 // below.
-var _Name = _entityTemplateService.GetTemplateMetadataSetFields(metadataset, templateFieldCollection).ToArray();
+var fields = _entityTemplateService.GetTemplateMetadataSetFields(templateId, metadataSetId).ToArray();
 
 // Fields are sorted by GetName() so the advanced-search inputs and the table header columns share
 // one order. Array.Sort is not stable, so fields with equal names may come out in either order.
 // The header's data-col index depends on this order.
-Array.Sort(_Name, 
+Array.Sort(fields, 
              delegate(BaseField x, BaseField y) 
              { 
                  return x.GetName().CompareTo(y.GetName()); 
@@ -286,9 +286,8 @@ string renderingType = Model.SelectedRenderingType.Value;
                      // Each field gets one labeled text input whose id is the field's Id. All
                      // these inputs share the class advanceSearchInput, which is named in the
                      // search calls.
-                     foreach (BaseField property in _Name)
+                     foreach (BaseField field in fields)
                     {
-                        BaseField field = property;
 #line default
 #line hidden
             WriteLiteral("                        <div class=\"item col-md-3 search-field\">\r\n\r\n                            <label>");
@@ -316,9 +315,9 @@ WriteAttributeValue("", 2514, field.Id, 2514, 9, false);
 "\r\n                        <select class=\"form-control\" id=\"advanceSearchSc" +
 "ope\">\r\n                            ");
             // This is the first option of the hidden scope select. Its value is eScope.Title and
-            // its text is written by MetaDataSetRendering.
+            // its text is written by WriteTitleOptionText.
             __tagHelperExecutionContext = __tagHelperScopeManager.Begin("option", global::Microsoft.AspNetCore.Razor.TagHelpers.TagMode.StartTagAndEndTag, "d6cdc1a6b256077ec353328782a0409cb01036bc8556", async() => {
-                await MetaDataSetRendering();
+                await WriteTitleOptionText();
             }
             );
             __Microsoft_AspNetCore_Mvc_TagHelpers_OptionTagHelper = CreateTagHelper<global::Microsoft.AspNetCore.Mvc.TagHelpers.OptionTagHelper>();
@@ -343,7 +342,7 @@ WriteAttributeValue("", 2514, field.Id, 2514, 9, false);
             __tagHelperExecutionContext = __tagHelperScopeManager.End();
             WriteLiteral("\r\n                            ");
             __tagHelperExecutionContext = __tagHelperScopeManager.Begin("option", global::Microsoft.AspNetCore.Razor.TagHelpers.TagMode.StartTagAndEndTag, "d6cdc1a6b256077ec353328782a0409cb01036bc10229", async() => {
-                await MetadataRendering();
+                await WriteAllFieldTextOptionText();
             }
             );
             __Microsoft_AspNetCore_Mvc_TagHelpers_OptionTagHelper = CreateTagHelper<global::Microsoft.AspNetCore.Mvc.TagHelpers.OptionTagHelper>();
@@ -374,14 +373,14 @@ WriteAttributeValue("", 2514, field.Id, 2514, 9, false);
 "<input type=\"text\" id=\"advanceSearchItemPerPage\" placeholder=\"25\" style=\"width:" +
 "50px;margin-right:25px;\" />\r\n                        <input type=\"submit\" i" +
 "d=\"advanceSearchSubmitBtn\" value=\"Search\"");
-            // The button calls advanceSearch(templateFieldCollection, 'advanceSearchScope',
+            // The button calls advanceSearch(metadataSetId, 'advanceSearchScope',
             // 'advanceSearchInput', 0, renderingType) and then returns false, so the surrounding
             // form is never posted. Offset 0 starts at the first result. The two quoted strings
             // must keep matching the scope select's id and the search inputs' class.
             BeginWriteAttribute("onclick", " onclick=\"", 3796, "\"", 3918, 11);
             WriteAttributeValue(" ", 3806, "advanceSearch(\'", 3807, 16, true);
 #line 83 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-WriteAttributeValue("", 3822, templateFieldCollection, 3822, 14, false);
+WriteAttributeValue("", 3822, metadataSetId, 3822, 14, false);
 
 #line default
 #line hidden
@@ -429,7 +428,7 @@ WriteAttributeValue("", 4149, Model.MaxWords.Value, 4149, 21, false);
             BeginWriteAttribute("onclick", " onclick=\"", 4435, "\"", 4586, 11);
             WriteAttributeValue(" ", 4445, "advanceSearch(\'", 4446, 16, true);
 #line 93 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-WriteAttributeValue("", 4461, templateFieldCollection, 4461, 14, false);
+WriteAttributeValue("", 4461, metadataSetId, 4461, 14, false);
 
 #line default
 #line hidden
@@ -456,7 +455,7 @@ WriteAttributeValue("", 4555, renderingType, 4555, 14, false);
             BeginWriteAttribute("onclick", " onclick=\"", 4754, "\"", 4900, 10);
             WriteAttributeValue(" ", 4764, "advanceSearch(\'", 4765, 16, true);
 #line 94 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-WriteAttributeValue("", 4780, templateFieldCollection, 4780, 14, false);
+WriteAttributeValue("", 4780, metadataSetId, 4780, 14, false);
 
 #line default
 #line hidden
@@ -499,9 +498,9 @@ WriteAttributeValue("", 4869, renderingType, 4869, 14, false);
                         <tr>
 ");
 #line 105 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-                            // data-col is the position of the field in the sorted _Name array, not
+                            // data-col is the position of the field in the sorted fields array, not
                             // its id. Changing the sort above renumbers every column.
-                            for (int i = 0; i < _Name.Length; i++)
+                            for (int i = 0; i < fields.Length; i++)
                             {
 
 
@@ -510,7 +509,7 @@ WriteAttributeValue("", 4869, renderingType, 4869, 14, false);
             WriteLiteral("                                <th scope=\"col\"");
             BeginWriteAttribute("id", " id=\"", 6004, "\"", 6022, 1);
 #line 107 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-WriteAttributeValue("", 6009, _Name[i].Id, 6009, 13, false);
+WriteAttributeValue("", 6009, fields[i].Id, 6009, 13, false);
 
 #line default
 #line hidden
@@ -523,7 +522,7 @@ WriteAttributeValue("", 6009, _Name[i].Id, 6009, 13, false);
 #line hidden
             WriteLiteral("\">");
 #line 107 "C:\code\source\Catfish.Views\Views\Cms\DisplayTemplates\AdvanceSearchBlock.cshtml"
-                                                                   Write(_Name[i].Name.ConcatenatedContent);
+                                                                   Write(fields[i].Name.ConcatenatedContent);
 
 #line default
 #line hidden
@@ -661,7 +660,7 @@ WriteAttributeValue("", 8856, titleFieldId, 8856, 13, false);
         /// <summary>
         /// Writes the text of the option whose value is eScope.Title.
         /// </summary>
-        private async Task MetaDataSetRendering()
+        private async Task WriteTitleOptionText()
         {
             WriteLiteral("Data");
         }
@@ -669,7 +668,7 @@ WriteAttributeValue("", 8856, titleFieldId, 8856, 13, false);
         /// <summary>
         /// Writes the text of the default option, whose value is eScope.AllFieldText.
         /// </summary>
-        private async Task MetadataRendering()
+        private async Task WriteAllFieldTextOptionText()
         {
             WriteLiteral("Metadataset");
         }

@@ -92,14 +92,14 @@ using Catfish.Core.Models.Identity;
 
     
     // depending on whether the user lets click outside the modal behind to exit it, the vue component bootstrap data-backdrop attribute needs to be changed
-    string modalBackblock = "";
+    string modalBackdrop = "";
     if (Model.PreventUserFromExitingOnOutsideClick.Value == true)
     {
-        modalBackblock = "static";
+        modalBackdrop = "static";
     }
     else
     {
-        modalBackblock = "true";
+        modalBackdrop = "true";
     }
 
 
@@ -303,7 +303,7 @@ WriteAttributeValue("", 3987, Model.Id, 3987, 9, false);
             EndWriteAttribute();
             WriteLiteral(" class=\"modal\" style=\"display: none;\" aria-hidden=\"true\" data-backdrop=\"");
 #line 98 "/Views/Cms/DisplayTemplates/CardBlock.cshtml"
-                                                                                                     Write(modalBackblock);
+                                                                                                     Write(modalBackdrop);
 
 #line default
 #line hidden

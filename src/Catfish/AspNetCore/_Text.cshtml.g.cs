@@ -29,7 +29,7 @@ namespace AspNetCore
 #line 4 "C:\Users\developer\Desktop\Backup Catfish 3.0\Catfish\Areas\Manager\Pages\WorkflowEditor\Partial\DataItemFields\_Text.cshtml"
  
     Guid templateId = Guid.Parse(ViewData["data-template-id"].ToString());
-    Guid dataItem = ViewData.Keys.Contains("data-dataItem-id") && ViewData["data-dataItem-id"] != null ? Guid.Parse(ViewData["data-dataItem-id"].ToString()) : Guid.Empty;
+    Guid dataItemId = ViewData.Keys.Contains("data-dataItem-id") && ViewData["data-dataItem-id"] != null ? Guid.Parse(ViewData["data-dataItem-id"].ToString()) : Guid.Empty;
     Guid metadataSetId = ViewData.Keys.Contains("metadata-set-id") && ViewData["metadata-set-id"] != null ? Guid.Parse(ViewData["metadata-set-id"].ToString()) : Guid.Empty;
     Guid fieldId = ViewData.Keys.Contains("data-field-id") && ViewData["data-field-id"] != null ? Guid.Parse(ViewData["data-field-id"].ToString()) : Guid.Empty;
     string fieldType = ViewData.Keys.Contains("field-type") && ViewData["field-type"] != null ? ViewData["field-type"].ToString() : string.Empty;
@@ -90,7 +90,7 @@ WriteAttributeValue("", 1263, templateId, 1263, 11, false);
 #line hidden
             WriteAttributeValue("", 1274, "\',\'", 1274, 3, true);
 #line 14 "C:\Users\developer\Desktop\Backup Catfish 3.0\Catfish\Areas\Manager\Pages\WorkflowEditor\Partial\DataItemFields\_Text.cshtml"
-WriteAttributeValue("", 1277, dataItem, 1277, 11, false);
+WriteAttributeValue("", 1277, dataItemId, 1277, 11, false);
 
 #line default
 #line hidden
