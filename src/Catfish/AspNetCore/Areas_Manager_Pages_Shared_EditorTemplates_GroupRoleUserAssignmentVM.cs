@@ -92,8 +92,6 @@ namespace AspNetCore
 #line 15 "/Areas/Manager/Pages/Shared/EditorTemplates/GroupRoleUserAssignmentVM.cshtml"
 #nullable restore
   
-    var id = Html.IdFor(model => model);
-    var name = Html.NameFor(model => model);
 
 #line default
 #line hidden

@@ -64,8 +64,6 @@ namespace AspNetCore
             WriteLiteral("\r\n\r\n\r\n");
 #line 10 "/Areas/Manager/Pages/Shared/EditorTemplates/GroupTemplateAssignmentVM.cshtml"
   
-    var id = Html.IdFor(model => model);
-    var name = Html.NameFor(model => model);
 
 #line default
 #line hidden

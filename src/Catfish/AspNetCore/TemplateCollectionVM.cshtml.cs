@@ -41,8 +41,6 @@ Write(Html.HiddenFor(m => m.CollectionId));
             WriteLiteral("\r\n\r\n\r\n");
 #nullable restore
 #line 5 "D:\dev\_git\catfish\Catfish.Views\Areas\Manager\Pages\Shared\EditorTemplates\TemplateCollectionVM.cshtml"
-string id = Html.IdFor(m => m);
-string name = Html.NameFor(m => m);
 
 #line default
 #line hidden
@@ -58,7 +56,7 @@ string name = Html.NameFor(m => m);
             WriteLiteral(" ");
 #nullable restore
 #line 9 "D:\dev\_git\catfish\Catfish.Views\Areas\Manager\Pages\Shared\EditorTemplates\TemplateCollectionVM.cshtml"
-                                                Write(Model.CollectionName.ToString());
+                                                Write(Model.CollectionName);
 
 #line default
 #line hidden

@@ -56,7 +56,7 @@ WriteLiteral("<div data-model-id=\"");
           // Only the first selected option in list order is shown, even if several are marked
           // selected. An empty Options list, no selected option, or a selected option whose
           // OptionText is null all give null here.
-          var res = ((Catfish.Core.Models.Contents.Fields.OptionsField)Model).Options
+          var res = Model.Options
                         .Where(  op => op.Selected  )
                         .Select( op => op.OptionText) 
                         .FirstOrDefault();

@@ -278,7 +278,7 @@ WriteAttributeValue(" ", 2170, this.Model.Fields[i].FieldValueCssClass, 2171, 35
 #line 51 "/Pages/Shared/EditorTemplates/Catfish.Core.Models.Contents.Data.DataItem.cshtml"
                // Description must not be null, because its runtime type's name selects the display
                // template.
-               Write(Html.DisplayFor(mode =>  this.Model.Fields[i].Description , this.Model.Fields[i].Description.GetType().ToString()));
+               Write(Html.DisplayFor(model =>  this.Model.Fields[i].Description , this.Model.Fields[i].Description.GetType().ToString()));
 
 #line default
 #line hidden

@@ -80,7 +80,7 @@ Write(Html.HiddenFor(model => model.ModelType));
     for (int i = Model.Children.Count; i < Model.Min; i++)
     {
         // copy child template and add it to the children list
-        var CF_Item = Model.ChildTemplate.Clone() as DataItem;
+        var CF_Item = Model.ChildTemplate.Clone();
         // Each topped-up entry gets its own Guid. The wrapper ids below are built from the child
         // Id, so removeDataItem targets one entry by it. For example, with 1 child and Min 3 the
         // loop runs for i = 1 and 2, adding two entries; when Count is already at or above Min
